@@ -5,7 +5,6 @@ using System.IO;
 using System.Reflection;
 using System.Collections.Generic;
 using Facebook.Components;
-using Facebook.Entity.Enums;
 using Facebook.Entity;
 using System.Net.NetworkInformation;
 using Microsoft.Win32;
@@ -62,6 +61,7 @@ namespace Caelum8
             this.Text = "Caelum8 (Deactivated)";
             
             tiCallPlugins.Enabled = false;
+            tiOutputStrings.Enabled = false;
         }
 
         private void button2_Click(object sender, EventArgs e)
@@ -184,8 +184,7 @@ namespace Caelum8
             OutputStrings.Clear();
             tiOutputStrings.Enabled = true;
             Application.DoEvents();
-            // Re-enabling the plugin timer here also restarts it after doDeActivate, which stops
-            // only this timer.
+            // doDeActivate stops this timer too, so no tick restarts the passes until doActivate.
             tiCallPlugins.Enabled = true;
         }
 
@@ -224,10 +223,8 @@ namespace Caelum8
             // Must run before LoadInternalPlugins, which lists the Facebook items only when
             // isConnectedToFB is already true.
             ConnectToFaceBook();
-            string Temp = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + "\\plugins";
-            // CodeBase is a file URI rather than a plain path. The first six characters are
-            // dropped to leave a local folder path.
-            PluginPath = Temp.Remove(0, 6);
+            // The plugins folder beside the exe, joined with the separator of the system it runs on.
+            PluginPath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "plugins");
             if (!Directory.Exists(PluginPath))
                 Directory.CreateDirectory(PluginPath);
             LoadInternalPlugins();
@@ -255,8 +252,7 @@ namespace Caelum8
                 int TimeOut = 120;
                 try
                 {
-                    // Any exception, such as a failed host lookup, is swallowed, and the
-                    // connection is then reported as not lost.
+                    // A failed host lookup throws, and counts as lost like a ping with no answer.
                     PingReply Reply = Ping.Send("www.google.com", TimeOut, Buffer, Options);
                     if (Reply.Status != IPStatus.Success)
                     {
@@ -268,7 +264,11 @@ namespace Caelum8
                         }
                     }
                 }
-                catch (Exception) { }
+                catch (Exception)
+                {
+                    AddToQueue("Your Internet connection was lost.");
+                    return true;
+                }
             }
             return false;
         }
@@ -304,8 +304,8 @@ namespace Caelum8
 
         private void toolStripMenuItem3_Click(object sender, EventArgs e)
         {
-            notifyIcon.Text = this.Text;
             doActivate();
+            notifyIcon.Text = this.Text;
         }
 
         private void toolStripMenuItem4_Click(object sender, EventArgs e)
@@ -601,6 +601,8 @@ namespace Caelum8
             if (DateTime.Now >= NextNotificationTime)
             {
                 NextNotificationTime = NextNotificationTime.AddMinutes(NotificationPeriod);
+                // The Facebook counts are fetched once a pass, while connected.
+                GetFBNotifications();
                 for (int i = 0; i < lvPlugins.Items.Count; i++)
                 {
                     if (lvPlugins.Items[i].Checked)
@@ -625,18 +627,21 @@ namespace Caelum8
                                 IsThirdPartyTextAvailable();
                             if (isConnectedToFB)
                             {
+                                string FBText = "";
                                 if (lvPlugins.Items[i].Text == "FacebookUnreadMessages")
-                                    getFBUnreadMessages();
+                                    FBText = getFBUnreadMessages();
                                 if (lvPlugins.Items[i].Text == "FacebookEventInvites")
-                                    getFBEventInvites();
+                                    FBText = getFBEventInvites();
                                 if (lvPlugins.Items[i].Text == "FacebookFriendRequests")
-                                    getFBFriendRequests();
+                                    FBText = getFBFriendRequests();
                                 if (lvPlugins.Items[i].Text == "FacebookGroupInvites")
-                                    getFBGroupInvites();
+                                    FBText = getFBGroupInvites();
                                 if (lvPlugins.Items[i].Text == "FacebookUnreadPokes")
-                                    getFBUnreadPokes();
+                                    FBText = getFBUnreadPokes();
                                 if (lvPlugins.Items[i].Text == "FacebookUnreadShares")
-                                    getFBUnreadShares();
+                                    FBText = getFBUnreadShares();
+                                if (FBText != "")
+                                    AddToQueue(FBText);
                             }
                         }
                         else

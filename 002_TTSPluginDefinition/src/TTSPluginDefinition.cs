@@ -8,7 +8,8 @@ namespace TTSPluginDefinition
     public enum TTSPluginType
     {
         TTS,
-        Unknown
+        Unknown,
+        Timer
     }
 
     ///<summary>Terminal Server, Plugin deffinition</summary>
