@@ -5,6 +5,7 @@ using System.Net;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Threading;
+using Caelum8;
 using Caelum8.Properties;
 using Xunit;
 
@@ -25,8 +26,13 @@ public class CheckTests : Caelum8Test
     {
         // This machine has no Internet: the host names can't be looked up.
         Start();
-        Pass("InternetConnection");
+        Pass("InternetConnection", "QuoteOfTheDay");
         Assert.Equal(new[] { "Your Internet connection was lost." }, Queue.Cast<string>());
+        // QuoteOfTheDay needs the Internet: it waits, and runs in a pass that does not find it lost.
+        TTSPlugin Quote = (TTSPlugin)Item("QuoteOfTheDay").Tag;
+        Assert.False(Quote.Executed);
+        Pass("QuoteOfTheDay");
+        Assert.True(Quote.Executed);
     }
 
     [Fact]

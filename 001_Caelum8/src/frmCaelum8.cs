@@ -239,7 +239,9 @@ namespace Caelum8
         private bool wasInternetConnectionLost(bool addToQueue)
         {
             // The remote hosts are pinged only while a local network is available. With no network
-            // this reports false, leaving that case to the network check.
+            // this reports false, leaving that case to the network check. InternetConnected is
+            // true only when a host answered.
+            InternetConnected = false;
             if (!wasNetworkConnectionLost(false))
             {
                 Ping Ping = new Ping();
@@ -269,15 +271,23 @@ namespace Caelum8
                     AddToQueue("Your Internet connection was lost.");
                     return true;
                 }
+                finally
+                {
+                    Ping.Dispose();
+                }
+                InternetConnected = true;
             }
             return false;
         }
 
         private bool wasNetworkConnectionLost(bool addToQueue)
         {
-            // Success is recorded in NetworkConnected, which the plugin requirement test reads.
+            // The result is recorded in NetworkConnected, which the plugin requirement test reads.
+            // With no network the Internet can't be reached either.
             if (!NetworkInterface.GetIsNetworkAvailable())
             {
+                NetworkConnected = false;
+                InternetConnected = false;
                 if(addToQueue)
                     AddToQueue("Your local network connection was lost.");
                 return true;
@@ -504,9 +514,8 @@ namespace Caelum8
                 {
                     string Filename = Files[i];
                     FileInfo fileInfo = new FileInfo(Filename);
-                    // The extension comparison is case-sensitive, so a file ending in ".DLL" is
-                    // skipped.
-                    if (fileInfo.Extension.Equals(".dll"))
+                    // The extension is compared without case, so a file ending in ".DLL" is loaded too.
+                    if (fileInfo.Extension.Equals(".dll", StringComparison.OrdinalIgnoreCase))
                     {
                         TTSPlugin Plugin = new TTSPlugin(Filename);
                         // Only a plugin whose ToString text begins with 'T', and whose Initialise
@@ -601,6 +610,10 @@ namespace Caelum8
             if (DateTime.Now >= NextNotificationTime)
             {
                 NextNotificationTime = NextNotificationTime.AddMinutes(NotificationPeriod);
+                // Taken as connected unless a connection check below finds otherwise in this pass.
+                // The built-in checks come before the plugins in the list.
+                NetworkConnected = true;
+                InternetConnected = true;
                 // The Facebook counts are fetched once a pass, while connected.
                 GetFBNotifications();
                 for (int i = 0; i < lvPlugins.Items.Count; i++)
@@ -652,10 +665,10 @@ namespace Caelum8
                             {
                                 if (!(lvPlugins.Items[i].Tag as TTSPlugin).Executed)
                                 {
-                                    // Both branches call PluginLogic and set Executed. They differ
-                                    // only in order: here Executed is set after the call, so if
-                                    // PluginLogic throws, the plugin is tried again on the next
-                                    // pass.
+                                    // A plugin whose requirement is met runs here, and Executed is
+                                    // set after the call, so if PluginLogic throws, the plugin is
+                                    // tried again on the next pass. One that requires nothing runs
+                                    // in the else branch. One whose requirement is not met waits.
                                     if (((((lvPlugins.Items[i].Tag as TTSPlugin).RequiresNetwork) && (NetworkConnected)) &&
                                                          (((lvPlugins.Items[i].Tag as TTSPlugin).RequiresInternet) && (InternetConnected)))
                                         ||
@@ -670,7 +683,7 @@ namespace Caelum8
                                         }
                                         (lvPlugins.Items[i].Tag as TTSPlugin).Executed = true;
                                     }
-                                    else
+                                    else if (!(lvPlugins.Items[i].Tag as TTSPlugin).RequiresNetwork && !(lvPlugins.Items[i].Tag as TTSPlugin).RequiresInternet)
                                     {
                                         (lvPlugins.Items[i].Tag as TTSPlugin).Executed = true;
                                         // Executed is set before the call here, so a throwing
@@ -697,7 +710,7 @@ namespace Caelum8
                                         AddToQueue(TempStr);
                                     }
                                 }
-                                else
+                                else if (!(lvPlugins.Items[i].Tag as TTSPlugin).RequiresNetwork && !(lvPlugins.Items[i].Tag as TTSPlugin).RequiresInternet)
                                 {
                                     (lvPlugins.Items[i].Tag as TTSPlugin).Executed = true;
                                     string TempStr = (lvPlugins.Items[i].Tag as TTSPlugin).PluginLogic();
