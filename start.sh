@@ -4,7 +4,7 @@
 # Caelum8.exe.config is pointed at it. The speech stand-in speaks on standard output.
 set -e
 DIR=$(cd "$(dirname "$0")" && pwd)
-BIN="$DIR/001_Caelum8/bin/Debug/net48"
+BIN="$DIR/Caelum8/bin/Debug/net48"
 PORT=${QUOTE_SERVICE_PORT:-8731}
 dotnet build "$DIR/Caelum8.sln" -v q -nologo
 mono "$DIR/stubs/QuoteService/bin/Debug/net48/QuoteService.exe" "$PORT" &
