@@ -7,7 +7,7 @@ using System.ComponentModel;
 namespace QuoteOfTheDay
 {
     [TTSPlugin(TTSPluginType.Timer)]
-    class NameOfPlugin : ITTSPlugin
+    class QuoteOfTheDayPlugin : ITTSPlugin
     {
         #region ITTSPlugin Members
 
@@ -104,12 +104,12 @@ namespace QuoteOfTheDay
             {
                 // Dispose releases the proxy on every path, including when GetQuote throws, so
                 // repeated timer runs do not leave web service clients open.
-                using (com.swanandmokashi.www.QuoteofTheDay Quote = new QuoteOfTheDay.com.swanandmokashi.www.QuoteofTheDay() )
+                using (com.swanandmokashi.www.QuoteofTheDay Service = new QuoteOfTheDay.com.swanandmokashi.www.QuoteofTheDay() )
                 {
-                    com.swanandmokashi.www.Quotes q = Quote.GetQuote();
+                    com.swanandmokashi.www.Quotes Quote = Service.GetQuote();
                     // A null quote object or a missing field ends in the catch below or in an
                     // empty part of the sentence; either way nothing is thrown to the host.
-                    return "Quote of the day is by, " + q.Author + ", " + q.QuoteOfTheDay;
+                    return "Quote of the day is by, " + Quote.Author + ", " + Quote.QuoteOfTheDay;
                 }
             }
             catch (Exception)
