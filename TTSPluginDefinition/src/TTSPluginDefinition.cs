@@ -21,9 +21,9 @@ namespace TTSPluginDefinition
         /// where the attribute is applied.
         /// </summary>
         private TTSPluginType _Type;
-        public TTSPluginAttribute(TTSPluginType T)
+        public TTSPluginAttribute(TTSPluginType Type)
         {
-            _Type = T;
+            _Type = Type;
         }
 
         public TTSPluginType Type { get { return _Type; } }
