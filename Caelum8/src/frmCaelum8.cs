@@ -36,8 +36,7 @@ namespace Caelum8
         {
             // Text already waiting in the queue is not added again. ArrayList.IndexOf compares
             // strings by value, so a check that repeats every pass speaks once per drain.
-            int Found = OutputStrings.IndexOf(AString);
-            if (Found == -1)
+            if (OutputStrings.IndexOf(AString) == -1)
                 OutputStrings.Add(AString);
         }
 
@@ -147,7 +146,7 @@ namespace Caelum8
                 if (Convert.ToInt64(disk["FreeSpace"]) < (GigaByte *
                     Settings.Default.LowDiskSpaceValue))
                     OutputStrings.Add("Drive " + disk["name"] + " is running low on disk space. There is less than " +
-                                     Convert.ToString(Settings.Default.LowDiskSpaceValue.ToString()) +
+                                     Settings.Default.LowDiskSpaceValue.ToString() +
                                      " gigabytes free on that drive.");
             }
         }
